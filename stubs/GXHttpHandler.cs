@@ -65,10 +65,11 @@ namespace GeneXus.Http
          return context.httpAjaxContext.isAjaxCallMode( );
       }
 
-      /* A call inside the page must carry the session's token; anything else is an ordinary request. */
+      /* A call inside the page must carry the session's token in the header AJAX_SECURITY_TOKEN (which
+         reaches the handler through FastCGI as AJAX-SECURITY-TOKEN); anything else is an ordinary request. */
       protected bool IsValidAjaxCall( bool insideAjaxCall )
       {
-         if ( insideAjaxCall && ( context.HttpContext.Request.Headers["AJAX_SECURITY_TOKEN"] != context.GetAjaxSecurityToken( ) ) )
+         if ( insideAjaxCall && ( context.HttpContext.Request.Headers["AJAX-SECURITY-TOKEN"] != context.GetAjaxSecurityToken( ) ) )
          {
             context.HttpContext.Response.StatusCode = 403;
             return false;

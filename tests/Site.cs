@@ -94,9 +94,9 @@ public class Site
       return Json( Value( name + "ContainerData"));
    }
 
-   /* The formatted values of each row of a grid's data. */
-   public static String[][] Rows( Dictionary<String, Object> grid )
+   /* The formatted values (or the given field) of each row of a grid's data. */
+   public static String[][] Rows( Dictionary<String, Object> grid , String field = "Formatted" )
    {
-      return ((Object[])grid["Rows"]).Select( row => ((Object[])row).Select( cell => (String)((Dictionary<String, Object>)cell)["Formatted"]).ToArray( )).ToArray( );
+      return ((Object[])grid["Rows"]).Select( row => ((Object[])row).Select( cell => (String)((Dictionary<String, Object>)cell)[field]).ToArray( )).ToArray( );
    }
 }
