@@ -322,6 +322,10 @@ namespace GeneXus.Procedure
 
       public virtual void cleanup( )
       {
+         if ( IsMain )
+         {
+            context.CloseConnections( );
+         }
       }
    }
 }

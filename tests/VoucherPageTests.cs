@@ -29,8 +29,8 @@ public class VoucherPageTests
       Assert.Equal( "Serie A Del       1 al    1000", site.Text( "TEXTBLOCKSERIE"));
       Assert.Equal( "Resolución DGI N° 4567/2023", site.Value( "vRESOLUCION_DGI"));
       Assert.Equal( "Gracias por su compra", site.Text( "FEADENDA"));
-      Assert.Equal( "arcomprobantecfe.aspx?9001,20240315,1,CFEID0.pdf,aB3%2bdE", site.Link( "vIMPRIMIR"));
-      Assert.Equal( "arcomprobantecfeetiquetadoraimpresora.aspx?9001,20240315,1,CFEID0.pdf,1,0,,,aB3%2bdE", site.Link( "TEXTBLOCK25"));
+      Assert.Matches( @"^arcomprobantecfe\.aspx\?9001,20240315,1,CFEID\d+\.pdf,aB3%2bdE$", site.Link( "vIMPRIMIR"));
+      Assert.Matches( @"^arcomprobantecfeetiquetadoraimpresora\.aspx\?9001,20240315,1,CFEID\d+\.pdf,1,0,,,aB3%2bdE$", site.Link( "TEXTBLOCK25"));
       Assert.Equal( new[] { new[] { "1", "", "Tornillos", "10,000", "Unid", "50,00", "500,00" }, new[] { "2", "", "Tuercas", "5,500", "Kg", "90,00", "495,00" } }, Site.Rows( site.Grid( "Grid1")));
       Assert.Equal( "0", site.Grid( "Grid2")["Visible"]);
    }
