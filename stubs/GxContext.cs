@@ -313,7 +313,7 @@ namespace GeneXus.Application
    /* Dates and numbers as the site writes them: day/month/year, decimal comma, thousands dot. */
    public class LocalUtil
    {
-      static readonly String[] dateFormats = { "d/M/yyyy", "d/M/yy", "d-M-yyyy", "d-M-yy", "d/M/yyyy H:m", "d/M/yyyy H:m:s" };
+      static readonly String[] dateFormats = { "d/M/yyyy", "d/M/yy" };
 
       public DateTime CToD( String value , int dateFormat )
       {

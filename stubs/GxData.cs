@@ -70,14 +70,9 @@ namespace GeneXus.Data.NTier
 
    public enum GXType
    {
-      Int16 = (int)NpgsqlDbType.Smallint,
-      Int32 = (int)NpgsqlDbType.Integer,
       Int64 = (int)NpgsqlDbType.Bigint,
-      Number = (int)NpgsqlDbType.Numeric,
-      Char = (int)NpgsqlDbType.Char,
       VarChar = (int)NpgsqlDbType.Varchar,
-      Date = (int)NpgsqlDbType.Date,
-      DateTime = (int)NpgsqlDbType.Timestamp
+      Date = (int)NpgsqlDbType.Date
    }
 
    public interface IFieldGetter
@@ -86,7 +81,6 @@ namespace GeneXus.Data.NTier
       int getInt( int id );
       long getLong( int id );
       decimal getDecimal( int id );
-      String getString( int id , int size );
       String getVarchar( int id );
       DateTime getGXDate( int id );
       DateTime getGXDateTime( int id );
@@ -119,7 +113,6 @@ namespace GeneXus.Data.NTier
       public int getInt( int id ) => Convert.ToInt32( Value( id) ?? 0);
       public long getLong( int id ) => Convert.ToInt64( Value( id) ?? 0);
       public decimal getDecimal( int id ) => Convert.ToDecimal( Value( id) ?? 0);
-      public String getString( int id , int size ) => ( Value( id) ?? "").ToString( );
       public String getVarchar( int id ) => ( Value( id) ?? "").ToString( );
       public DateTime getGXDate( int id ) => ( Value( id) as DateTime? )?.Date ?? DateTime.MinValue;
       public DateTime getGXDateTime( int id ) => ( Value( id) as DateTime? ) ?? DateTime.MinValue;
@@ -168,13 +161,11 @@ namespace GeneXus.Data.NTier
 
    public class CursorDef
    {
-      public String Name ;
       public String Stmt ;
       public Object[] ParmDefinition ;
 
       public CursorDef( String name , String stmt , bool hasNested , int errMask , bool hold , IDataStoreHelper parent , Object[] parmDefinition , int blockSize , int cachingCategory , bool hasBlob , bool isForFirst )
       {
-         Name = name;
          Stmt = stmt;
          ParmDefinition = parmDefinition;
       }
