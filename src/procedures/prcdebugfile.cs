@@ -28,7 +28,10 @@ namespace GeneXus.Programs
          AV10File = context.GetPhysicalPath( ) + "App_Data";
          System.IO.Directory.CreateDirectory( AV10File);
          AV10File = AV10File + "/debug.txt";
-         System.IO.File.AppendAllText( AV10File, context.localUtil.TToC( DateTime.Now, 10, 8, 0, 3, "/", ":", " ") + " " + StringUtil.Trim( AV8Pgmname) + ": " + AV9Texto + StringUtil.NewLine( ));
+         lock ( FileLock )
+         {
+            System.IO.File.AppendAllText( AV10File, context.localUtil.TToC( DateTime.Now, 10, 8, 0, 3, "/", ":", " ") + " " + StringUtil.Trim( AV8Pgmname) + ": " + AV9Texto + StringUtil.NewLine( ));
+         }
          this.cleanup();
       }
 
@@ -40,5 +43,6 @@ namespace GeneXus.Programs
       private String AV8Pgmname ;
       private String AV9Texto ;
       private String AV10File ;
+      private static readonly Object FileLock = new Object( ) ;
    }
 }
