@@ -395,8 +395,8 @@ namespace GeneXus.Programs {
 			wbLoad = false;
 			wbEnd = 0;
 			wbStart = 0;
-			((GXWebForm)Form).Meta.addItem("generator", "GeneXus C# 10_2_5-80183", 0) ;
-			((GXWebForm)Form).Meta.addItem("description", "consulta Comprobante", 0) ;
+			Form.Meta.addItem("generator", "GeneXus C# 10_2_5-80183", 0) ;
+			Form.Meta.addItem("description", "consulta Comprobante", 0) ;
 			context.wjLoc = "";
 			context.nUserReturn = 0;
 			context.wbHandled = 0;
