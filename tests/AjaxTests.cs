@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
 
-/* Jobs 6 to 8: the page's AJAX calls, made as its script makes them, and a postback of its form. */
+/* The page's AJAX calls, made as its script makes them, and a postback of its form. */
 public class AjaxTests
 {
    Site site = new Site( );

@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 using ZXing;
 
-/* Job 5: the QR code of the voucher, made from FEQRLink under cbb/, and the image the page shows. */
+/* The QR code of the voucher, made from FEQRLink under cbb/, and the image the page shows. */
 public class QrCodeTests
 {
    const String QrLink = "https://www.efactura.dgi.gub.uy/consultaQR/cfe?021234560018,111,A,123,1234.56,15%2F03%2F2024,aB3";

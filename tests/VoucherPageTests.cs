@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-/* Jobs 1 to 4 and 9: the voucher page as the example caller opens it. */
+/* The voucher page as the example caller opens it. */
 public class VoucherPageTests
 {
    Site site = new Site( );
